@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using Microsoft.Win32;
 using System.Globalization;
 using System.Threading;
-using DataGridViewAutoFilter;
 using System.Runtime.InteropServices;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Management;
