@@ -756,12 +756,19 @@ namespace ftopsis
             {
                 arr_matris_teif_asli = new int[z - 1, x, y];
                 arr_super_matris = new double[z - 1, x, y, 3];
+                // The "already shown" flags drop the deleted expert too, so each flag stays with
+                // its expert.
+                int[] tmp_valueexpert = array_setvalue_khebrehha, tmp_valueexpert_fuzzy = array_setvalue_khebrehha_fuzzy;
+                array_setvalue_khebrehha = new int[z - 1];
+                array_setvalue_khebrehha_fuzzy = new int[z - 1];
                 int delete_item_numer = treeView3_khebreh.SelectedNode.Index;
                 int static_k = 0;
                 for (int k = 0; k < z; k++)
                 {
                     if (k != delete_item_numer)
                     {
+                        array_setvalue_khebrehha[static_k] = tmp_valueexpert[k];
+                        array_setvalue_khebrehha_fuzzy[static_k] = tmp_valueexpert_fuzzy[k];
                         for (int i = 0; i < x; i++)
                         {
                             for (int j = 0; j < y; j++)

@@ -56,6 +56,9 @@ namespace ftopsis
                         cb_khebre_fazzy.SelectedIndex = 0;
                     }
                     new_size_matris_remove(1, 0, 0);
+                    // The expert now shown sits at index 0 once the item goes, so that is where
+                    // the next switch of either combo saves the grid.
+                    comboindex_befor = comboindex_befor_fuzzy = 0;
                     // Combo items are removed at the same index as the tree node, which keeps all
                     // three lists aligned.
                     cb_khebreh.Items.RemoveAt(a);

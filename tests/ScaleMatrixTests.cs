@@ -27,7 +27,7 @@ namespace ftopsis.Tests
 
         internal static void Rate(DataGridView grid, int[,] ratings)
         {
-            for (int a = 0; a < 3; a++)
+            for (int a = 0; a < ratings.GetLength(0); a++)
                 for (int c = 0; c < 2; c++)
                     grid[c + 1, a + 3].Value = ratings[a, c];
         }
