@@ -745,6 +745,12 @@ namespace ftopsis
                 }
                 catch (Exception ex)
                 {
+                    // Once the file is open, open_file_xml has shown the waiting form, and a file
+                    // it can't read stops it before it closes that form.
+                    if (myStream != null)
+                    {
+                        waiting_form.Invoke(new Action(() => { waiting_form.Close(); }));
+                    }
                     MessageBox.Show("فایل ناشناخته. \n" + ex.Message);
                 }
             }

@@ -1,17 +1,58 @@
+using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace ftopsis
 {
     /// <summary>
-    /// Shown on its own thread while a project or a workbook is written or read.
+    /// Shown with ShowDialog on its own thread while a project or a workbook is written or read,
+    /// and closed from the UI thread through Invoke.
     /// </summary>
     public partial class waiting : Form
     {
         private Label label1;
+        private readonly ManualResetEvent shown = new ManualResetEvent(false);
+        private readonly ManualResetEvent returned = new ManualResetEvent(true);
 
         public waiting()
         {
             InitializeComponent();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+            {
+                shown.Set();
+            }
+        }
+
+        public new DialogResult ShowDialog()
+        {
+            returned.Reset();
+            try
+            {
+                return base.ShowDialog();
+            }
+            finally
+            {
+                returned.Set();
+            }
+        }
+
+        /// <summary>
+        /// The close that the UI thread sends waits until the dialog is up on its own thread, and
+        /// returns once that thread's ShowDialog has returned: a close that comes earlier is lost,
+        /// and a dialog shown again before that fails, so the form would stay open.
+        /// </summary>
+        public new object Invoke(Delegate method)
+        {
+            shown.WaitOne();
+            shown.Reset();
+            object result = base.Invoke(method);
+            returned.WaitOne();
+            return result;
         }
 
         private void InitializeComponent()

@@ -94,26 +94,41 @@ namespace ftopsis.Tests
             }
         }
 
+        private readonly HashSet<Form> answered = new HashSet<Form>();
+
+        /// <summary>
+        /// Each answer runs after the tick returns, so that a dialog it opens in turn (such as an
+        /// overwrite question) is answered by a later tick.
+        /// </summary>
         private void AnswerDialogs()
         {
-            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired && answered.Add(f)).ToList())
             {
-                string type = open.GetType().Name;
-                if (open is Form2)
-                {
-                    Buttons(open).First(b => b.DialogResult == DialogResult.OK).PerformClick();
-                }
-                else if (type == "MessageBoxForm")
-                {
-                    Messages.Add((string)open.GetType().GetProperty("UIAMessage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open, null));
-                    string answer = Answers.Count > 0 ? Answers.Dequeue() : "Yes";
-                    List<Button> buttons = Buttons(open);
-                    (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == answer) ?? buttons.First()).PerformClick();
-                }
-                else if (type.Contains("FileDialog") && open.Visible)
-                {
-                    AnswerFileDialog(open);
-                }
+                open.BeginInvoke(new Action(() => Answer(open)));
+            }
+        }
+
+        private void Answer(Form open)
+        {
+            string type = open.GetType().Name;
+            if (open is Form2)
+            {
+                Buttons(open).First(b => b.DialogResult == DialogResult.OK).PerformClick();
+            }
+            else if (type == "MessageBoxForm")
+            {
+                Messages.Add((string)open.GetType().GetProperty("UIAMessage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open, null));
+                string answer = Answers.Count > 0 ? Answers.Dequeue() : "Yes";
+                List<Button> buttons = Buttons(open);
+                (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == answer) ?? buttons.First()).PerformClick();
+            }
+            else if (type == "DialogForm")
+            {
+                AnswerFileDialog(open);
+            }
+            else
+            {
+                answered.Remove(open);
             }
         }
 
