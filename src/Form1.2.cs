@@ -42,6 +42,24 @@ namespace ftopsis
 
 
 
+        /// <summary>
+        /// Mono's cells don't fall back to their column's ValueType as .NET's do, so each cell
+        /// without a type of its own takes the column's here. Cells given their own type keep it.
+        /// </summary>
+        private void set_cell_types(DataGridView dgv)
+        {
+            foreach (DataGridViewRow r in dgv.Rows)
+            {
+                foreach (DataGridViewCell c in r.Cells)
+                {
+                    if (c.ValueType == typeof(object) && c.OwningColumn.ValueType != null)
+                    {
+                        c.ValueType = c.OwningColumn.ValueType;
+                    }
+                }
+            }
+        }
+
         private void create_matris()
         {
             gridView2_fuzzy.Rows.Clear();
@@ -125,6 +143,7 @@ namespace ftopsis
 
             // Replaces the header width of 50 set by dgv_style, so it must come after that call.
             gridView2_fuzzy.RowHeadersWidth = 90;
+            set_cell_types(gridView2_fuzzy);
         }
 
 
@@ -212,6 +231,8 @@ namespace ftopsis
 
             if (gridView2_fuzzy.RowCount > 1)
                 gridView2_fuzzy.Rows.Add();
+            set_cell_types(gridView1_teif);
+            set_cell_types(gridView2_fuzzy);
         }
 
         private void toolStripButton4_Click(object sender, EventArgs e)
@@ -358,6 +379,7 @@ namespace ftopsis
             gridView1_teif[0, 2].ReadOnly = true;
 
             progressBar1.Visible = false;
+            set_cell_types(gridView1_teif);
 
         }
 
@@ -757,6 +779,7 @@ namespace ftopsis
             // the event.
             for (int i = 0; i < dgv_teif_matris.RowCount; i++)
                 dgv_teif_matris.Rows[i].HeaderCell.Value = (i + 1).ToString();
+            set_cell_types(dgv_teif_matris);
         }
 
         private void dgv_teif_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)

@@ -524,6 +524,7 @@ namespace ftopsis
             {
                 dgv_taif_vazn.Rows[i].HeaderCell.Value = (i + 1).ToString();
             }
+            set_cell_types(dgv_taif_vazn);
         }
 
         private void dgv_taif_vazn_RowsRemoved(System.Object sender, System.Windows.Forms.DataGridViewRowsRemovedEventArgs e)

@@ -569,7 +569,8 @@ namespace ftopsis
                     gridView2_fuzzy.Columns[i + s].SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
             }
-
+            set_cell_types(gridView1_teif);
+            set_cell_types(gridView2_fuzzy);
         }
 
         void create_childchild_node()

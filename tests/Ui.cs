@@ -84,6 +84,11 @@ namespace ftopsis.Tests
             Application.DoEvents();
         }
 
+        public static System.Configuration.ApplicationSettingsBase Settings
+        {
+            get { return (System.Configuration.ApplicationSettingsBase)typeof(Form1).Assembly.GetType("ftopsis.Properties.Settings").GetProperty("Default").GetValue(null, null); }
+        }
+
         public static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
