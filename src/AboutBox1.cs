@@ -12,7 +12,7 @@ namespace ftopsis
         {
             InitializeComponent();
             this.labelProductName.Text = Application.ProductName;
-            this.labelVersion.Text = "نسخه " + Application.ProductVersion;
+            this.labelVersion.Text = "نسخه " + typeof(AboutBox1).Assembly.GetName().Version;
         }
 
         private void InitializeComponent()

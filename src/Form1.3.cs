@@ -319,20 +319,34 @@ namespace ftopsis
         }
 
 
+        /// <summary>
+        /// Hands Ctrl plus the key to the KeyDown handler of the grid that has focus, as pressing
+        /// it would: under Mono, SendKeys reaches no control while no form is active, as under Xvfb.
+        /// </summary>
+        private void send_ctrl_key(System.Windows.Forms.Keys key)
+        {
+            System.Windows.Forms.KeyEventArgs e = new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Control | key);
+            if (gridView1_teif.ContainsFocus) dataGridView1_KeyDown(gridView1_teif, e);
+            else if (gridView2_fuzzy.ContainsFocus) gridView2_fuzzy_KeyDown(gridView2_fuzzy, e);
+            else if (dgv_teif_matris.ContainsFocus) dgv_teif_matris_KeyDown(dgv_teif_matris, e);
+            else if (dgv_taif_vazn.ContainsFocus) dgv_taif_vazn_KeyDown(dgv_taif_vazn, e);
+            else if (gridview_marahel.ContainsFocus) gridview_marahel_KeyDown(gridview_marahel, e);
+        }
+
         private void setcopy(System.Object sender, System.EventArgs e)
         {
-            // Sends Ctrl+C to the active control rather than copying directly.
-            System.Windows.Forms.SendKeys.Send("^{c}");
+            // Sends Ctrl+C to the focused grid rather than copying directly.
+            send_ctrl_key(System.Windows.Forms.Keys.C);
         }
 
         private void setpaste(System.Object sender, System.EventArgs e)
         {
-            System.Windows.Forms.SendKeys.Send("^{v}");
+            send_ctrl_key(System.Windows.Forms.Keys.V);
         }
 
         private void setcut(System.Object sender, System.EventArgs e)
         {
-            System.Windows.Forms.SendKeys.Send("^{x}");
+            send_ctrl_key(System.Windows.Forms.Keys.X);
         }
 
 
@@ -501,17 +515,17 @@ namespace ftopsis
 
         private void copyToolStripButton_Click(System.Object sender, System.EventArgs e)
         {
-            System.Windows.Forms.SendKeys.Send("^{c}");
+            send_ctrl_key(System.Windows.Forms.Keys.C);
         }
 
         private void pasteToolStripButton_Click(System.Object sender, System.EventArgs e)
         {
-            System.Windows.Forms.SendKeys.Send("^{v}");
+            send_ctrl_key(System.Windows.Forms.Keys.V);
         }
 
         private void cutToolStripButton_Click(System.Object sender, System.EventArgs e)
         {
-            System.Windows.Forms.SendKeys.Send("^{x}");
+            send_ctrl_key(System.Windows.Forms.Keys.X);
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace ftopsis.Tests
         }
 
         [Fact]
-        public void Paste_fills_from_the_current_cell_and_copy_reverses_each_line_right_to_left()
+        public void Paste_fills_from_the_current_cell_and_the_toolbar_copy_reverses_each_line_right_to_left()
         {
             Ui.Run(() =>
             {
@@ -30,7 +30,8 @@ namespace ftopsis.Tests
                     Assert.True(ui.Get<ToolStripMenuItem>("ts_rtl").Checked);
                     grid.ClearSelection();
                     grid[1, 3].Selected = grid[2, 3].Selected = grid[1, 4].Selected = grid[2, 4].Selected = true;
-                    Press(grid, Keys.Control | Keys.C);
+                    grid.Focus();
+                    ui.Click("copyToolStripButton");
                     Assert.Equal("4\t5\n2\t3", Clipboard.GetText());
                     Press(grid, Keys.Control | Keys.X);
                     Assert.Equal("4\t5\n2\t3", Clipboard.GetText());
