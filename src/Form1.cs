@@ -569,6 +569,7 @@ namespace ftopsis
                     gridView2_fuzzy.Columns[i + s].SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
             }
+
             set_cell_types(gridView1_teif);
             set_cell_types(gridView2_fuzzy);
         }
