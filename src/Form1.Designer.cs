@@ -523,7 +523,6 @@ namespace ftopsis
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Location = new System.Drawing.Point(0, 49);
             this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(1000, 515);
             this.tabControl1.TabIndex = 2;
             // 
@@ -884,7 +883,6 @@ namespace ftopsis
             this.tabControl2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl2.Location = new System.Drawing.Point(0, 0);
             this.tabControl2.Name = "tabControl2";
-            this.tabControl2.SelectedIndex = 0;
             this.tabControl2.Size = new System.Drawing.Size(402, 483);
             this.tabControl2.TabIndex = 0;
             // 
