@@ -392,27 +392,27 @@ namespace ftopsis
             // renumber the matrix headers instead.
             if (dgv_teif_matris.ColumnHeadersDefaultCellStyle.BackColor != Color.Aqua)
             {
-                new Thread(() =>
+                BeginInvoke(new Action(() =>
                 {
 
                     dgv_style(dgv_teif_matris);
                     dgv_style(dgv_taif_vazn);
 
-                }).Start();
+                }));
 
                 // Selecting an index raises SelectedIndexChanged, which fills the scale grid with
                 // the first standard scale.
                 if (cb_taif_list.SelectedIndex < 0) { cb_taif_list.SelectedIndex = 0; }
             }
 
-            else { new Thread(() => { for (int j = 2; j <= gridView1_teif.ColumnCount; j++) gridView1_teif.Columns[j - 1].HeaderCell.Value = (j - 1).ToString(); }).Start(); new Thread(() => { for (int i = 4; i <= gridView1_teif.RowCount; i++) gridView1_teif.Rows[i - 1].HeaderCell.Value = (i - 3).ToString(); }).Start(); }
+            else { BeginInvoke(new Action(() => { for (int j = 2; j <= gridView1_teif.ColumnCount; j++) gridView1_teif.Columns[j - 1].HeaderCell.Value = (j - 1).ToString(); })); BeginInvoke(new Action(() => { for (int i = 4; i <= gridView1_teif.RowCount; i++) gridView1_teif.Rows[i - 1].HeaderCell.Value = (i - 3).ToString(); })); }
         }
 
         private void tabPage3_Enter(object sender, EventArgs e)
         {
             textBox4.Text = "در این صفحه می توانید داده ها را بصورت مستقیم وارد یا از اکسل کپی نمایید. بعد از تکمیل روی دکمه محاسبه کلیک نمایید";
 
-            new Thread(() =>
+            BeginInvoke(new Action(() =>
             {
                 bool bofo = false;
                 // Same step-by-three walk as create_matris. bofo flips after each triple, so the
@@ -429,7 +429,7 @@ namespace ftopsis
                     if (!bofo) bofo = true;
                     else bofo = false;
                 }
-            }).Start();
+            }));
 
 
         }
@@ -753,10 +753,11 @@ namespace ftopsis
             btn_remove_teif_matris.Visible = false;
             cb_taif_list.Visible = true;
             // Setting SelectedIndex to its current value raises no SelectedIndexChanged. Passing
-            // through index 1 makes the return to the saved index a change, so the chosen scale is
-            // written over the grid again. This needs at least two items in the list.
+            // through another index (1, or 0 when 1 is chosen) makes the return to the saved index
+            // a change, so the chosen scale is written over the grid again. This needs at least two
+            // items in the list.
             int indx = cb_taif_list.SelectedIndex;
-            cb_taif_list.SelectedIndex = 1;
+            cb_taif_list.SelectedIndex = indx == 1 ? 0 : 1;
             cb_taif_list.SelectedIndex = indx;
         }
 

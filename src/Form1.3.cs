@@ -20,9 +20,9 @@ namespace ftopsis
             {
                 int a = cb_taif_list_vazn.SelectedIndex;
                 // Setting SelectedIndex to the value it already holds raises no
-                // SelectedIndexChanged. Passing through index 1 first makes the reselection count
-                // as a change, so its handlers run again.
-                cb_taif_list_vazn.SelectedIndex = 1;
+                // SelectedIndexChanged. Passing through another index first (1, or 0 when 1 is
+                // chosen) makes the reselection count as a change, so its handlers run again.
+                cb_taif_list_vazn.SelectedIndex = a == 1 ? 0 : 1;
                 cb_taif_list_vazn.SelectedIndex = a;
             }
             // Row 0 holds the weights of columns 1..ColumnCount-1. Spectrum codes are whole
@@ -412,7 +412,7 @@ namespace ftopsis
                             if (sCells[i] != "")
                                 gridView1_teif[c + i, r].Value = Convert.ChangeType(sCells[i], gridView1_teif[c + i, r].ValueType);
                             else
-                                gridView1_teif[c + i, r].Value = "";
+                                gridView1_teif[c + i, r].Value = null;
                         }
                         r = r + 1;
                     }
@@ -604,6 +604,7 @@ namespace ftopsis
                 }
                 z = z - 1;
                 cb_khebreh.Items.Remove("خبره" + (z + 1).ToString());
+                treeView3_khebreh.Nodes.RemoveAt(z);
             }
         }
 

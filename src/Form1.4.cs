@@ -18,6 +18,7 @@ namespace ftopsis
             z = treeView3_khebreh.Nodes.Count;
             z++;
             cb_khebre_fazzy.Items.Add("خبره" + z);
+            treeView3_khebreh.Nodes.Add("خبره" + z);
             double[, ,, ] arr_super_matris_temp = new double[z, x, y, 3];
             // temp_Arr[z - 1] stays 0, so the new expert counts as not yet shown and its grid
             // starts empty.
@@ -186,8 +187,10 @@ namespace ftopsis
                         cb_khebre_fazzy.SelectedIndex = 0;
                     }
                     z--;
-                    // The item is removed by its label, which is the last expert's label.
+                    // The item is removed by its label, which is the last expert's label. Its
+                    // node goes too, as the calculations count the experts in the tree.
                     cb_khebre_fazzy.Items.Remove("خبره" + (z +1));
+                    treeView3_khebreh.Nodes.RemoveAt(z);
                 }
             }
         }
@@ -267,7 +270,7 @@ namespace ftopsis
                             }
                             else
                             {
-                                gridView2_fuzzy[iCol + i, iRow].Value = "";
+                                gridView2_fuzzy[iCol + i, iRow].Value = null;
                             }
                         }
                         iRow++;

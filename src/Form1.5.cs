@@ -475,180 +475,77 @@ namespace ftopsis
         {
             Thread t = new Thread(wainting_form_showDialog);
             t.Start();
-            DataSet dataset = new DataSet();
-            dataset.ReadXml(path);
-            // nodcountXML counts elements named after a table. Each saved row is such an element,
-            // so this is the row count of that table.
-            x = nodcountXML(path, "gozineha");
-            y = nodcountXML(path, "meyarha");
-            z = nodcountXML(path, "khebreha");
+            // The waiting form is closed even when the file can't be read, and the error still
+            // reaches the caller.
+            try
+            {
+                DataSet dataset = new DataSet();
+                dataset.ReadXml(path);
+                // nodcountXML counts elements named after a table. Each saved row is such an element,
+                // so this is the row count of that table.
+                x = nodcountXML(path, "gozineha");
+                y = nodcountXML(path, "meyarha");
+                z = nodcountXML(path, "khebreha");
 
-            treeView2_gozineh.Nodes.Clear();
-            treeView1_meysar.Nodes.Clear();
-            treeView1_meysar.Nodes.Add("هدف");
-            treeView3_khebreh.Nodes.Clear();
-            for (int i = 0; i < x; i++)
-            {
-                treeView2_gozineh.Nodes.Add(dataset.Tables[0].Rows[i][0].ToString());
-            }
+                treeView2_gozineh.Nodes.Clear();
+                treeView1_meysar.Nodes.Clear();
+                treeView1_meysar.Nodes.Add("هدف");
+                treeView3_khebreh.Nodes.Clear();
+                for (int i = 0; i < x; i++)
+                {
+                    treeView2_gozineh.Nodes.Add(dataset.Tables[0].Rows[i][0].ToString());
+                }
 
-            for (int i = 0; i < y; i++)
-            {
-                treeView1_meysar.Nodes[0].Nodes.Add(dataset.Tables[1].Rows[i][0].ToString());
-                treeView1_meysar.Nodes[0].Nodes[i].ImageIndex = 1;
-                treeView1_meysar.Nodes[0].Nodes[i].SelectedImageIndex = 1;
-            }
+                for (int i = 0; i < y; i++)
+                {
+                    treeView1_meysar.Nodes[0].Nodes.Add(dataset.Tables[1].Rows[i][0].ToString());
+                    treeView1_meysar.Nodes[0].Nodes[i].ImageIndex = 1;
+                    treeView1_meysar.Nodes[0].Nodes[i].SelectedImageIndex = 1;
+                }
 
-            // Both previous-index fields are reset before the combos are rebuilt. They are set to
-            // 0 again only when matrix data is loaded.
-            comboindex_befor_fuzzy = 99999999;
-            comboindex_befor = 99999999;
-            cb_khebreh.Items.Clear();
-            cb_khebre_fazzy.Items.Clear();
-            // A placeholder first item exists so index 0 can be overwritten by the first expert's
-            // name. With no experts in the file the placeholder stays.
-            cb_khebreh.Items.Add("خبره1");
-            cb_khebre_fazzy.Items.Add("خبره1");
-            for (int i = 0; i < z; i++)
-            {
-                treeView3_khebreh.Nodes.Add(dataset.Tables[2].Rows[i][0].ToString());
-                if (i == 0)
-                {
-                    cb_khebreh.Items[0] = (dataset.Tables[2].Rows[i][0].ToString());
-                    cb_khebre_fazzy.Items[0] = (dataset.Tables[2].Rows[i][0].ToString());
-                }
-                else
-                {
-                    cb_khebreh.Items.Add(dataset.Tables[2].Rows[i][0].ToString());
-                    cb_khebre_fazzy.Items.Add(dataset.Tables[2].Rows[i][0].ToString());
-                }
-            }
-            // firstcode runs only after all three trees hold the loaded nodes.
-            firstcode();
-            // If every crisp matrix value is 0, the matrices are treated as never filled and are
-            // not copied into arr_matris_teif_asli. Values must parse as integers.
-            bool idone = false;
-            for (int i = 0; i < z; i++)
-            {
-                for (int j = 0; j < x; j++)
-                {
-                    for (int k = 0; k < y; k++)
-                    {
-                        if (int.Parse(dataset.Tables[3 + i].Rows[j][k].ToString()) != 0)
-                        {
-                            idone = true;
-                            break;
-                        }
-                    }
-                    if (idone)
-                    {
-                        break;
-                    }
-                }
-                if (idone)
-                {
-                    break;
-                }
-            }
-            if (idone)
-            {
+                // Both previous-index fields are reset before the combos are rebuilt. They are set to
+                // 0 again only when matrix data is loaded.
+                comboindex_befor_fuzzy = 99999999;
+                comboindex_befor = 99999999;
+                cb_khebreh.Items.Clear();
+                cb_khebre_fazzy.Items.Clear();
+                // A placeholder first item exists so index 0 can be overwritten by the first expert's
+                // name. With no experts in the file the placeholder stays.
+                cb_khebreh.Items.Add("خبره1");
+                cb_khebre_fazzy.Items.Add("خبره1");
                 for (int i = 0; i < z; i++)
                 {
-                    array_setvalue_khebrehha[i] = 1;
+                    treeView3_khebreh.Nodes.Add(dataset.Tables[2].Rows[i][0].ToString());
+                    if (i == 0)
+                    {
+                        cb_khebreh.Items[0] = (dataset.Tables[2].Rows[i][0].ToString());
+                        cb_khebre_fazzy.Items[0] = (dataset.Tables[2].Rows[i][0].ToString());
+                    }
+                    else
+                    {
+                        cb_khebreh.Items.Add(dataset.Tables[2].Rows[i][0].ToString());
+                        cb_khebre_fazzy.Items.Add(dataset.Tables[2].Rows[i][0].ToString());
+                    }
+                }
+                // firstcode runs only after all three trees hold the loaded nodes.
+                firstcode();
+                // If every crisp matrix value is 0, the matrices are treated as never filled and are
+                // not copied into arr_matris_teif_asli. Values must parse as integers.
+                bool idone = false;
+                for (int i = 0; i < z; i++)
+                {
                     for (int j = 0; j < x; j++)
                     {
                         for (int k = 0; k < y; k++)
                         {
-                            arr_matris_teif_asli[i, j, k] = int.Parse(dataset.Tables[3 + i].Rows[j][k].ToString());
+                            if (int.Parse(dataset.Tables[3 + i].Rows[j][k].ToString()) != 0)
+                            {
+                                idone = true;
+                                break;
+                            }
                         }
-                    }
-                }
-                // Setting the previous index to 0 and raising the change handler directly shows
-                // expert 0's loaded matrix.
-                comboindex_befor = 0;
-                cb_khebreh_SelectedIndexChanged(cb_khebreh, EventArgs.Empty);
-            }
-
-            // Saved weights that are all 0 mean none were set, so the weight row is left as
-            // firstcode made it. Directions are always restored.
-            bool jhjj = false;
-            for (int i = 0; i < y; i++)
-            {
-                if (double.Parse(dataset.Tables[2 + z + 2].Rows[i][0].ToString()) != 0)
-                {
-                    jhjj = true;
-                    break;
-                }
-            }
-            for (int i = 0; i < y; i++)
-            {
-                gridView1_teif[i + 1, 1].Value = dataset.Tables[2 + z + 1].Rows[i][0];
-                if (jhjj)
-                {
-                    gridView1_teif[i + 1, 0].Value = double.Parse(dataset.Tables[2 + z + 2].Rows[i][0].ToString());
-                }
-            }
-
-            if (dataset.Tables[2 + z + 3].Rows[0][0].ToString() == "zzzz")
-            {
-                radioButton_teif_standard.Checked = true;
-                // A saved index of -1, meaning no selection, is skipped.
-                if (int.Parse(dataset.Tables[2 + z + 3].Rows[0][1].ToString()) >= 0)
-                {
-                    cb_taif_list.SelectedIndex = int.Parse(dataset.Tables[2 + z + 3].Rows[0][1].ToString());
-                }
-            }
-            else
-            {
-                tabControl1.SelectedTab = tabPage2;
-                int xx = nodcountXML(path, "tanzimat_teif");
-                radioButton_new_taif.Checked = true;
-                dgv_teif_matris.RowCount = xx;
-                for (int a = 0; a < xx; a++)
-                {
-                    for (int b = 0; b < 4; b++)
-                    {
-                        dgv_teif_matris[b, a].Value = dataset.Tables[2 + z + 3].Rows[a][b];
-                    }
-                }
-            }
-
-            if (dataset.Tables[2 + z + 4].Rows[0][0].ToString() == "zzzz")
-            {
-                rb_taif_standard_vazn.Checked = true;
-                cb_taif_list_vazn.SelectedIndex = int.Parse(dataset.Tables[2 + z + 4].Rows[0][1].ToString());
-            }
-            else if (dataset.Tables[2 + z + 4].Rows[0][0].ToString() == "qqqq")
-            {
-                rb_adad_ghati_vazn.Checked = true;
-            }
-            else
-            {
-                tabControl1.SelectedTab = tabPage2;
-                int xx = nodcountXML(path, "tanzimat_vazn_teif");
-                rb_new_taif_vazn.Checked = true;
-                dgv_taif_vazn.RowCount = xx;
-                for (int a = 0; a < xx; a++)
-                {
-                    for (int b = 0; b < 4; b++)
-                    {
-                        dgv_taif_vazn[b, a].Value = dataset.Tables[2 + z + 4].Rows[a][b];
-                    }
-                }
-            }
-
-            // The same all-zero test decides whether the fuzzy matrices are restored. Values here
-            // parse as doubles.
-            idone = false;
-            for (int i = 0; i < z; i++)
-            {
-                for (int j = 0; j < x; j++)
-                {
-                    for (int k = 1; k <= y * 3; k++)
-                    {
-                        if (double.Parse(dataset.Tables[2 + z + 5 + i].Rows[j][k - 1].ToString()) != 0)
+                        if (idone)
                         {
-                            idone = true;
                             break;
                         }
                     }
@@ -659,63 +556,174 @@ namespace ftopsis
                 }
                 if (idone)
                 {
-                    break;
-                }
-            }
-            if (idone)
-            {
-                for (int i = 0; i < z; i++)
-                {
-                    array_setvalue_khebrehha_fuzzy[i] = 1;
-                    for (int j = 0; j < x; j++)
+                    for (int i = 0; i < z; i++)
                     {
-                        // Steps by 3 as in save_file_xml. Column k - 1 of the table maps to
-                        // criterion (k - 1) / 3, and the next two columns are its other two parts.
-                        for (int k = 1; k <= y * 3; k += 2, k++)
+                        array_setvalue_khebrehha[i] = 1;
+                        for (int j = 0; j < x; j++)
                         {
-                            arr_super_matris[i, j, (k - 1) / 3, 0] = double.Parse(dataset.Tables[2 + z + 5 + i].Rows[j][k - 1].ToString());
-                            arr_super_matris[i, j, (k - 1) / 3, 1] = double.Parse(dataset.Tables[2 + z + 5 + i].Rows[j][k].ToString());
-                            arr_super_matris[i, j, (k - 1) / 3, 2] = double.Parse(dataset.Tables[2 + z + 5 + i].Rows[j][k + 1].ToString());
+                            for (int k = 0; k < y; k++)
+                            {
+                                arr_matris_teif_asli[i, j, k] = int.Parse(dataset.Tables[3 + i].Rows[j][k].ToString());
+                            }
+                        }
+                    }
+                    // Setting the previous index to 0 and raising the change handler directly shows
+                    // expert 0's loaded matrix.
+                    comboindex_befor = 0;
+                    cb_khebreh_SelectedIndexChanged(cb_khebreh, EventArgs.Empty);
+                }
+
+                // Saved weights that are all 0 mean none were set, so the weight row is left as
+                // firstcode made it. Directions are always restored.
+                bool jhjj = false;
+                for (int i = 0; i < y; i++)
+                {
+                    if (double.Parse(dataset.Tables[2 + z + 2].Rows[i][0].ToString()) != 0)
+                    {
+                        jhjj = true;
+                        break;
+                    }
+                }
+                for (int i = 0; i < y; i++)
+                {
+                    gridView1_teif[i + 1, 1].Value = dataset.Tables[2 + z + 1].Rows[i][0];
+                    if (jhjj)
+                    {
+                        gridView1_teif[i + 1, 0].Value = double.Parse(dataset.Tables[2 + z + 2].Rows[i][0].ToString());
+                    }
+                }
+
+                if (dataset.Tables[2 + z + 3].Rows[0][0].ToString() == "zzzz")
+                {
+                    radioButton_teif_standard.Checked = true;
+                    // A saved index of -1, meaning no selection, is skipped.
+                    if (int.Parse(dataset.Tables[2 + z + 3].Rows[0][1].ToString()) >= 0)
+                    {
+                        cb_taif_list.SelectedIndex = int.Parse(dataset.Tables[2 + z + 3].Rows[0][1].ToString());
+                    }
+                }
+                else
+                {
+                    tabControl1.SelectedTab = tabPage2;
+                    int xx = nodcountXML(path, "tanzimat_teif");
+                    radioButton_new_taif.Checked = true;
+                    dgv_teif_matris.RowCount = xx;
+                    for (int a = 0; a < xx; a++)
+                    {
+                        for (int b = 0; b < 4; b++)
+                        {
+                            dgv_teif_matris[b, a].Value = dataset.Tables[2 + z + 3].Rows[a][b];
                         }
                     }
                 }
-                comboindex_befor_fuzzy = 0;
-                cb_khebre_fazzy_SelectedIndexChanged(cb_khebre_fazzy, EventArgs.Empty);
-            }
 
-
-            // The direction for criterion n is written back to its middle column 3n + 1.
-            for (int i = 1; i <= y * 3; i += 2, i++)
-            {
-                gridView2_fuzzy[i, 1].Value = dataset.Tables[2 + z + 5 + z].Rows[(i - 1) / 3][0];
-            }
-
-            idone = false;
-            for (int i = 1; i <= y * 3; i++)
-            {
-                if (double.Parse(dataset.Tables[2 + z + 5 + z + 1].Rows[i - 1][0].ToString()) != 0)
+                if (dataset.Tables[2 + z + 4].Rows[0][0].ToString() == "zzzz")
                 {
-                    idone = true;
-                    break;
+                    rb_taif_standard_vazn.Checked = true;
+                    cb_taif_list_vazn.SelectedIndex = int.Parse(dataset.Tables[2 + z + 4].Rows[0][1].ToString());
                 }
-            }
-            if (idone)
-            {
+                else if (dataset.Tables[2 + z + 4].Rows[0][0].ToString() == "qqqq")
+                {
+                    rb_adad_ghati_vazn.Checked = true;
+                }
+                else
+                {
+                    tabControl1.SelectedTab = tabPage2;
+                    int xx = nodcountXML(path, "tanzimat_vazn_teif");
+                    rb_new_taif_vazn.Checked = true;
+                    dgv_taif_vazn.RowCount = xx;
+                    for (int a = 0; a < xx; a++)
+                    {
+                        for (int b = 0; b < 4; b++)
+                        {
+                            dgv_taif_vazn[b, a].Value = dataset.Tables[2 + z + 4].Rows[a][b];
+                        }
+                    }
+                }
+
+                // The same all-zero test decides whether the fuzzy matrices are restored. Values here
+                // parse as doubles.
+                idone = false;
+                for (int i = 0; i < z; i++)
+                {
+                    for (int j = 0; j < x; j++)
+                    {
+                        for (int k = 1; k <= y * 3; k++)
+                        {
+                            if (double.Parse(dataset.Tables[2 + z + 5 + i].Rows[j][k - 1].ToString()) != 0)
+                            {
+                                idone = true;
+                                break;
+                            }
+                        }
+                        if (idone)
+                        {
+                            break;
+                        }
+                    }
+                    if (idone)
+                    {
+                        break;
+                    }
+                }
+                if (idone)
+                {
+                    for (int i = 0; i < z; i++)
+                    {
+                        array_setvalue_khebrehha_fuzzy[i] = 1;
+                        for (int j = 0; j < x; j++)
+                        {
+                            // Steps by 3 as in save_file_xml. Column k - 1 of the table maps to
+                            // criterion (k - 1) / 3, and the next two columns are its other two parts.
+                            for (int k = 1; k <= y * 3; k += 2, k++)
+                            {
+                                arr_super_matris[i, j, (k - 1) / 3, 0] = double.Parse(dataset.Tables[2 + z + 5 + i].Rows[j][k - 1].ToString());
+                                arr_super_matris[i, j, (k - 1) / 3, 1] = double.Parse(dataset.Tables[2 + z + 5 + i].Rows[j][k].ToString());
+                                arr_super_matris[i, j, (k - 1) / 3, 2] = double.Parse(dataset.Tables[2 + z + 5 + i].Rows[j][k + 1].ToString());
+                            }
+                        }
+                    }
+                    comboindex_befor_fuzzy = 0;
+                    cb_khebre_fazzy_SelectedIndexChanged(cb_khebre_fazzy, EventArgs.Empty);
+                }
+
+
+                // The direction for criterion n is written back to its middle column 3n + 1.
+                for (int i = 1; i <= y * 3; i += 2, i++)
+                {
+                    gridView2_fuzzy[i, 1].Value = dataset.Tables[2 + z + 5 + z].Rows[(i - 1) / 3][0];
+                }
+
+                idone = false;
                 for (int i = 1; i <= y * 3; i++)
                 {
-                    gridView2_fuzzy[i - 1, 0].Value = dataset.Tables[2 + z + 5 + z + 1].Rows[i - 1][0];
+                    if (double.Parse(dataset.Tables[2 + z + 5 + z + 1].Rows[i - 1][0].ToString()) != 0)
+                    {
+                        idone = true;
+                        break;
+                    }
                 }
+                if (idone)
+                {
+                    for (int i = 1; i <= y * 3; i++)
+                    {
+                        gridView2_fuzzy[i - 1, 0].Value = dataset.Tables[2 + z + 5 + z + 1].Rows[i - 1][0];
+                    }
+                }
+
+                // The third of the three identical root-name rows.
+                treeView1_meysar.Nodes[0].Text = dataset.Tables[2 + z + 5 + z + 2].Rows[2][0].ToString();
+
+
+                tabControl2.SelectedTab = tabPage_teif_matris;
+                tabControl1.SelectedTab = tabPage1;
+                tabControl1.TabPages.Remove(tabPage4);
+                tabControl1.TabPages.Remove(tabPage5);
             }
-
-            // The third of the three identical root-name rows.
-            treeView1_meysar.Nodes[0].Text = dataset.Tables[2 + z + 5 + z + 2].Rows[2][0].ToString();
-
-
-            tabControl2.SelectedTab = tabPage_teif_matris;
-            tabControl1.SelectedTab = tabPage1;
-            tabControl1.TabPages.Remove(tabPage4);
-            tabControl1.TabPages.Remove(tabPage5);
-            waiting_form.Invoke(new Action(() => { waiting_form.Close(); }));
+            finally
+            {
+                waiting_form.Invoke(new Action(() => { waiting_form.Close(); }));
+            }
 
         }
         private void openToolStripButton_Click(object sender, EventArgs e)
@@ -745,12 +753,6 @@ namespace ftopsis
                 }
                 catch (Exception ex)
                 {
-                    // Once the file is open, open_file_xml has shown the waiting form, and a file
-                    // it can't read stops it before it closes that form.
-                    if (myStream != null)
-                    {
-                        waiting_form.Invoke(new Action(() => { waiting_form.Close(); }));
-                    }
                     MessageBox.Show("فایل ناشناخته. \n" + ex.Message);
                 }
             }
@@ -883,12 +885,12 @@ namespace ftopsis
                             // Cells past the last column are dropped for that row.
                             if (firstColumn + i >= dgv_teif_matris.ColumnCount) break;
                             // Each piece is converted to the target cell's value type, and an
-                            // empty piece is stored as "". A failed conversion lands in the catch
+                            // empty piece empties the cell. A failed conversion lands in the catch
                             // and shows the numeric-only message.
                             if (cellsSplit[i] != "")
                                 dgv_teif_matris[firstColumn + i, currentRow].Value = Convert.ChangeType(cellsSplit[i], dgv_teif_matris[firstColumn + i, currentRow].ValueType);
                             else
-                                dgv_teif_matris[firstColumn + i, currentRow].Value = "";
+                                dgv_teif_matris[firstColumn + i, currentRow].Value = null;
                         }
                         currentRow++;
                     }
@@ -959,7 +961,7 @@ namespace ftopsis
                         if (cellsSplit[i] != "")
                             dgv_taif_vazn[firstColumn + i, currentRow].Value = Convert.ChangeType(cellsSplit[i], dgv_taif_vazn[firstColumn + i, currentRow].ValueType);
                         else
-                            dgv_taif_vazn[firstColumn + i, currentRow].Value = "";
+                            dgv_taif_vazn[firstColumn + i, currentRow].Value = null;
                     }
                     currentRow++;
                 }

@@ -112,17 +112,17 @@ namespace ftopsis
             if (tabControl1.SelectedTab == tabPage2)
             {
                 // Grid rows 0 to 2 have no matching alternative node, so grid row k+3 holds
-                // alternative k. For example, row 5 selects node 2. The selection is set before
-                // the toolbar handler runs; on any other tab the tree's current selection is left
-                // as it is.
+                // alternative k. For example, row 5 selects node 2, and rows 0 to 2 select none.
+                // The selection is set before the toolbar handler runs; on any other tab the
+                // tree's current selection is left as it is.
                 int newindex = gridView1_teif.CurrentCell.RowIndex - 3;
-                treeView2_gozineh.SelectedNode = treeView2_gozineh.Nodes[newindex];
+                treeView2_gozineh.SelectedNode = newindex >= 0 ? treeView2_gozineh.Nodes[newindex] : null;
             }
             else if (tabControl1.SelectedTab == tabPage3)
             {
                 // The fuzzy grid uses the same three-row offset as the plain grid.
                 int newindex = gridView2_fuzzy.CurrentCell.RowIndex - 3;
-                treeView2_gozineh.SelectedNode = treeView2_gozineh.Nodes[newindex];
+                treeView2_gozineh.SelectedNode = newindex >= 0 ? treeView2_gozineh.Nodes[newindex] : null;
             }
             toolStripButton4_Click(sender,
                                    e);
@@ -134,9 +134,10 @@ namespace ftopsis
             if (tabControl1.SelectedTab == tabPage2)
             {
                 // Column 0 of the plain grid has no criterion, so column c maps to criterion c-1
-                // under the root node. For example, column 4 selects criterion 3.
+                // under the root node. For example, column 4 selects criterion 3, and column 0
+                // selects none.
                 int newindex = gridView1_teif.CurrentCell.ColumnIndex - 1;
-                treeView1_meysar.SelectedNode = treeView1_meysar.Nodes[0].Nodes[newindex];
+                treeView1_meysar.SelectedNode = newindex >= 0 ? treeView1_meysar.Nodes[0].Nodes[newindex] : null;
             }
             else if (tabControl1.SelectedTab == tabPage3)
             {

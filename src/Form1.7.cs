@@ -266,7 +266,7 @@ namespace ftopsis
 
             SaveFileDialog saveFileDialog = new SaveFileDialog();
 
-            saveFileDialog.InitialDirectory = Convert.ToString(Environment.SpecialFolder.Personal);
+            saveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             saveFileDialog.Filter = "Excel Files|*.xlsx;*.xls;*.xlsm |All files (*.*) | *.*";
             saveFileDialog.FileName = this.treeView1_meysar.Nodes[0].Text;
             saveFileDialog.FilterIndex = 1;

@@ -80,10 +80,11 @@ namespace ftopsis
             //کنترل وزن ماتریس و نوع معیار نهایی
             for (int i = 1; i < gridView1_teif.ColumnCount; i++)
             {
-                if (!rb_adad_ghati_vazn.Checked)
+                if (!rb_adad_ghati_vazn.Checked && gridView1_teif[i, 0].Value != null && gridView1_teif[i, 0].Value != DBNull.Value)
                        {
                         // A weight entered here is a 1-based row number in dgv_taif_vazn. With 5
-                        // spectrum rows, only 1 to 5 is accepted.
+                        // spectrum rows, only 1 to 5 is accepted. A blank weight is left for the
+                        // loop below, which skips it.
                         if (
                             (double.Parse(gridView1_teif[i, 0].Value.ToString()) < 1)
                         || (double.Parse(gridView1_teif[i, 0].Value.ToString()) > dgv_taif_vazn.RowCount)

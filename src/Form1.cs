@@ -174,10 +174,18 @@ namespace ftopsis
             // criteria are added.
             firstcode();
 
-            // "no" marks that no file was passed on the command line.
+            // "no" marks that no file was passed on the command line. A file that can't be read
+            // is reported as on the toolbar's open.
             if (path_open_form1 != "no")
             {
-                open_file_xml(path_open_form1);
+                try
+                {
+                    open_file_xml(path_open_form1);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("فایل ناشناخته. \n" + ex.Message);
+                }
             }
 
             // Tabs 4 and 5 are taken out of the tab control at start-up.
@@ -683,6 +691,8 @@ namespace ftopsis
 
         private void endEdit_treeview1(TreeNode node)
         {
+            // The root names the goal, not a criterion, so no grid column takes its name.
+            if (node.Parent == null) return;
             string s = node.Text;
             if (gridView1_teif.ColumnCount > 1)
             {

@@ -53,7 +53,9 @@ namespace ftopsis.Tests
 
                     ui.Tab("tabPage2");
                     teif[2, 5].Value = null;
+                    teif[1, 0].Value = null;
                     ui.Click("btn_send_to_fuzzyMatris");
+                    Assert.Equal(new object[] { 0.0, 0.0, 0.0, 0.3, 0.5, 0.7 }, Row(fuzzy, 0));
                     ui.Get<ComboBox>("cb_khebre_fazzy").SelectedIndex = 1;
                     Assert.Equal(new object[] { 5.0, 7.0, 9.0, 0.0, 0.0, 0.0 }, Row(fuzzy, 5));
                 }
@@ -103,6 +105,14 @@ namespace ftopsis.Tests
                     Assert.Equal(new[] { "خانه مشخص شده از ماتریس را تکمیل نمایید" }, ui.Messages);
                     Assert.Same(grid[2, 4], grid.CurrentCell);
 
+                    Clipboard.SetText("\t4\r\n");
+                    grid.CurrentCell = grid[1, 4];
+                    MenuTests.Press(grid, Keys.Control | Keys.V);
+                    ui.Messages.Clear();
+                    ui.Click("btn_mohasebeh_fuzzy");
+                    Assert.Equal(new[] { "خانه مشخص شده از ماتریس را تکمیل نمایید" }, ui.Messages);
+
+                    grid[1, 4].Value = 3m;
                     grid[2, 4].Value = 4m;
                     grid[1, 1].Value = "x";
                     ui.Messages.Clear();

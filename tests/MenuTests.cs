@@ -7,7 +7,7 @@ namespace ftopsis.Tests
     public class MenuTests
     {
         /// <summary>Raises the grid's KeyDown as the keyboard would.</summary>
-        private static void Press(DataGridView grid, Keys keys)
+        internal static void Press(DataGridView grid, Keys keys)
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(keys) });
             Ui.Pump(100);

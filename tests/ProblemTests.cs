@@ -71,6 +71,13 @@ namespace ftopsis.Tests
                     TypeLabel(ui, "treeView1_meysar", "C2");
                     Assert.Equal(new object[] { "معیار2", "C2" }, Row(grid, 2));
                     Assert.Equal("C2", fuzzy.Columns[4].HeaderText);
+
+                    tree.SelectedNode = tree.Nodes[0];
+                    ui.Click("ts_rename_meyar");
+                    TypeLabel(ui, "treeView1_meysar", "G");
+                    Assert.Equal("G", tree.Nodes[0].Text);
+                    Assert.Equal(new object[] { "معیار2", "C2" }, Row(grid, 2));
+                    Assert.Equal("معیار2", fuzzy.Columns[1].HeaderText);
                 }
             });
         }
@@ -190,6 +197,21 @@ namespace ftopsis.Tests
                     Assert.Equal(2, alternatives.Nodes.Count);
                     Assert.Single(experts.Nodes);
                     Assert.Equal(3, ui.Grid("gridView1_teif").ColumnCount);
+
+                    // From the ابزار menu, a current cell above the alternatives or left of the
+                    // criteria names neither.
+                    ui.Click("ts_new_goz");
+                    ui.Click("ts_new_meyar");
+                    ui.Tab("tabPage2");
+                    DataGridView teif = ui.Grid("gridView1_teif");
+                    teif.CurrentCell = teif[1, 2];
+                    ui.Messages.Clear();
+                    ui.Click("حذفگزینهانتخابیToolStripMenuItem");
+                    teif.CurrentCell = teif[0, 3];
+                    ui.Click("حذفمعیارانتخابیToolStripMenuItem");
+                    Assert.Equal(new[] { "لطفا موردی را برای حذف انتخاب نمایید", "معیاری را برای حذف انتخاب نمایید" }, ui.Messages);
+                    Assert.Equal(3, alternatives.Nodes.Count);
+                    Assert.Equal(3, criteria.Nodes[0].Nodes.Count);
                 }
             });
         }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -103,6 +105,71 @@ namespace ftopsis.Tests
             });
         }
 
+        /// <summary>Notes, for each value set, whether it came from the thread that made the grid.</summary>
+        private sealed class HeaderProbe : DataGridViewColumnHeaderCell
+        {
+            private readonly List<bool> onUiThread;
+            private readonly int thread = Thread.CurrentThread.ManagedThreadId;
+
+            public HeaderProbe(List<bool> onUiThread)
+            {
+                this.onUiThread = onUiThread;
+            }
+
+            protected override bool SetValue(int rowIndex, object value)
+            {
+                lock (onUiThread) onUiThread.Add(Thread.CurrentThread.ManagedThreadId == thread);
+                return base.SetValue(rowIndex, value);
+            }
+        }
+
+        [Fact]
+        public void The_scale_tab_styles_its_grids_and_renumbers_the_matrix_on_the_ui_thread()
+        {
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    List<bool> onUiThread = new List<bool>();
+                    int thread = Thread.CurrentThread.ManagedThreadId;
+                    ui.Grid("dgv_teif_matris").RowHeadersWidthChanged += (s, e) => { lock (onUiThread) onUiThread.Add(Thread.CurrentThread.ManagedThreadId == thread); };
+                    ui.Grid("gridView1_teif").Columns[1].HeaderCell = new HeaderProbe(onUiThread);
+                    ui.Tab("tabPage2");
+                    ui.Tab("tabPage1");
+                    ui.Tab("tabPage2");
+                    Ui.Pump(300);
+                    Assert.Equal(new[] { true, true }, onUiThread);
+                    Assert.Equal("1", ui.Grid("gridView1_teif").Columns[1].HeaderCell.Value);
+                }
+            });
+        }
+
+        [Fact]
+        public void The_second_standard_scale_comes_back_after_a_custom_one()
+        {
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    ui.Tab("tabPage2");
+                    ui.Get<ComboBox>("cb_taif_list").SelectedIndex = 1;
+                    DataGridView scale = ui.Grid("dgv_teif_matris");
+                    object[] terms = scale.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray();
+                    ui.Get<RadioButton>("radioButton_new_taif").Checked = true;
+                    ui.Get<RadioButton>("radioButton_teif_standard").Checked = true;
+                    Assert.Equal(terms, scale.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+
+                    ui.Get<RadioButton>("rb_taif_standard_vazn").Checked = true;
+                    ui.Get<ComboBox>("cb_taif_list_vazn").SelectedIndex = 1;
+                    DataGridView weights = ui.Grid("dgv_taif_vazn");
+                    terms = weights.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray();
+                    ui.Get<RadioButton>("rb_new_taif_vazn").Checked = true;
+                    ui.Get<RadioButton>("rb_taif_standard_vazn").Checked = true;
+                    Assert.Equal(terms, weights.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                }
+            });
+        }
+
         [Fact]
         public void Ratings_scale_and_experts_are_checked_before_a_calculation()
         {
@@ -118,7 +185,16 @@ namespace ftopsis.Tests
                     Assert.Equal("مطابق طیف تعریفی اعداد ماتریس باید اعداد صحیح بین 1 و  5 باشد ", Calculate(ui));
                     grid[1, 3].Value = null;
                     Assert.Equal("خانه مشخص شده از ماتریس را تکمیل نمایید", Calculate(ui));
+                    Clipboard.SetText("\t1\r\n");
+                    grid.CurrentCell = grid[1, 3];
+                    MenuTests.Press(grid, Keys.Control | Keys.V);
+                    Assert.Equal("خانه مشخص شده از ماتریس را تکمیل نمایید", Calculate(ui));
                     grid[1, 3].Value = 5;
+                    DataGridView scale = ui.Get<DataGridView>("dgv_teif_matris");
+                    scale.CurrentCell = scale[2, 0];
+                    MenuTests.Press(scale, Keys.Control | Keys.V);
+                    Assert.Equal(" طیف ماتریس را تکمیل نمایید", Calculate(ui));
+                    scale[2, 0].Value = 1m;
                     ui.Get<DataGridView>("dgv_teif_matris")[3, 0].Value = null;
                     Assert.Equal(" طیف ماتریس را تکمیل نمایید", Calculate(ui));
                     ui.Get<ComboBox>("cb_taif_list").SelectedIndex = 4;

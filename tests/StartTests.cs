@@ -36,13 +36,22 @@ namespace ftopsis.Tests
         }
 
         [Fact]
-        public void A_missing_file_is_reported_and_the_program_starts_empty()
+        public void A_missing_or_unreadable_file_is_reported_and_the_program_starts_empty()
         {
+            string path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(path, "not a project");
             Ui.Run(() =>
             {
                 using (Ui ui = new Ui("/nonexistent/project.ftop"))
                 {
                     Assert.Contains("Invalid file name.", ui.Messages);
+                    AssertDefaultProblem(ui);
+                }
+                using (Ui ui = new Ui(path))
+                {
+                    Ui.Pump(300);
+                    Assert.StartsWith("فایل ناشناخته. \n", Assert.Single(ui.Messages));
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is waiting && f.Visible);
                     AssertDefaultProblem(ui);
                 }
             });
