@@ -20,7 +20,7 @@ namespace ftopsis.Tests
             return ScaleMatrixTests.Closeness(ui);
         }
 
-        private static void AssertNoWaitingForm()
+        internal static void AssertNoWaitingForm()
         {
             Ui.Pump(300);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is waiting && f.Visible);

@@ -49,9 +49,8 @@ namespace ftopsis.Tests
                 }
                 using (Ui ui = new Ui(path))
                 {
-                    Ui.Pump(300);
+                    ProjectFileTests.AssertNoWaitingForm();
                     Assert.StartsWith("فایل ناشناخته. \n", Assert.Single(ui.Messages));
-                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is waiting && f.Visible);
                     AssertDefaultProblem(ui);
                 }
             });
