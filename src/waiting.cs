@@ -35,6 +35,14 @@ namespace ftopsis
             {
                 return base.ShowDialog();
             }
+            catch (Exception e) when (e is NullReferenceException || e is InvalidOperationException)
+            {
+                // Mono's X11 driver can throw here when the UI thread repaints its own windows at
+                // the same moment. The dialog is then put away as its close would have done.
+                Hide();
+                DestroyHandle();
+                return DialogResult.None;
+            }
             finally
             {
                 returned.Set();
@@ -44,15 +52,16 @@ namespace ftopsis
         /// <summary>
         /// The close that the UI thread sends waits until the dialog is up on its own thread, and
         /// returns once that thread's ShowDialog has returned: a close that comes earlier is lost,
-        /// and a dialog shown again before that fails, so the form would stay open.
+        /// and a dialog shown again before that fails, so the form would stay open. A dialog that
+        /// ended on its own leaves the close unrun.
         /// </summary>
         public new object Invoke(Delegate method)
         {
             shown.WaitOne();
-            shown.Reset();
-            object result = base.Invoke(method);
+            IAsyncResult result = BeginInvoke(method);
             returned.WaitOne();
-            return result;
+            shown.Reset();
+            return result.IsCompleted ? EndInvoke(result) : null;
         }
 
         private void InitializeComponent()
