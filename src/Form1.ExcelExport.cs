@@ -39,7 +39,7 @@ namespace ftopsis
             // EndEdit commits the cell still being edited before the grid is read.
             gridView1_teif.EndEdit();
             save_matris(cb_khebreh.SelectedIndex);
-            bool flag = false,flag2=false;
+            bool ratings_entered = false,weights_entered=false;
             // The rating sheet is kept only if some expert has a nonzero rating, or a weight cell
             // in row 0 of the grid is filled. The array is indexed [expert, alternative,
             // criterion].
@@ -50,27 +50,27 @@ namespace ftopsis
                     for (int k = 0; k < y; k++)
                         if (arr_matris_teif_asli[i, j, k] != 0)
                         {
-                            flag = true;
+                            ratings_entered = true;
                             break;
                         }
                         else
                             if ((i==0)&&(j==0)&&(gridView1_teif[k + 1, 0].Value != null)&& (gridView1_teif[k + 1, 0].Value != DBNull.Value))
                             {
-                                flag2 = true;
+                                weights_entered = true;
                                 break;
                             }
 
-                    if (flag)
+                    if (ratings_entered)
                         break;
                 }
-                if (flag)
+                if (ratings_entered)
                     break;
             }
 
             // jik is the first data row of the current block. Its title row is jik - 1.
             int jik=4;
 
-            if ( (flag)||(flag2) )
+            if ( (ratings_entered)||(weights_entered) )
             {
 
                 sheet1.Cells[1, 1] = "وزن ها";
@@ -189,14 +189,14 @@ namespace ftopsis
             {
                 sheet_fazzy.Cells[jik, 1] = treeView3_khebreh.Nodes[i].Text;
                 sheet_fazzy.Cells[jik, 1].Interior.Color = Color.Yellow;
-                bool flag3 = false;
+                bool dark_header = false;
                 // k advances by 3. Criterion c = (k - 1) / 3 takes columns 3c+2 to 3c+4 for L, M
                 // and U. For example, criterion 1 takes columns 5-7, and its name goes in the
                 // middle column.
                 for (int k = 1; k <= treeView1_meysar.Nodes[0].Nodes.Count*3; k=k+2,k++)
                 {
-                    // flag3 alternates the header colour so adjacent criteria are told apart.
-                    if (flag3)
+                    // dark_header alternates the header colour so adjacent criteria are told apart.
+                    if (dark_header)
                     {
                         sheet_fazzy.Cells[jik, k + 1].Interior.Color = Color.DarkTurquoise;
                         sheet_fazzy.Cells[jik, k + 2].Interior.Color = Color.DarkTurquoise;
@@ -232,10 +232,10 @@ namespace ftopsis
                         sheet_fazzy.Cells[jik + 2 + j, k + 2] = arr_super_matris[i, j, (k - 1) / 3, 1];
                         sheet_fazzy.Cells[jik + 2 + j, k + 3] = arr_super_matris[i, j, (k - 1) / 3, 2];
                     }
-                    if (!flag3)
-                        flag3 = true;
+                    if (!dark_header)
+                        dark_header = true;
                     else
-                        flag3 = false;
+                        dark_header = false;
                 }
                 // Each expert block is a name row, an L/M/U row, one row per alternative and one
                 // blank row.

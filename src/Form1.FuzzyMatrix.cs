@@ -301,10 +301,8 @@ namespace ftopsis
 
             for (int i = 0; i < x; i++)
             {
-                // This local y is the alternative's label. It hides the criteria count field of
-                // the same name.
-                string y = dgv_result_s.Rows[i].Cells[0].Value.ToString();
-                series1.Points.AddXY(y, dgv_result_s.Rows[i].Cells[1].Value);
+                string alternative_name = dgv_result_s.Rows[i].Cells[0].Value.ToString();
+                series1.Points.AddXY(alternative_name, dgv_result_s.Rows[i].Cells[1].Value);
                  
                  
                     series1.Points[i].Label = dgv_result_s.Rows[i].Cells[1].Value.ToString()+"\n(رتبه"+dgv_result_s.Rows[i].Cells[2].Value.ToString()+")";

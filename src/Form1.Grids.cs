@@ -414,20 +414,20 @@ namespace ftopsis
 
             BeginInvoke(new Action(() =>
             {
-                bool bofo = false;
-                // Same step-by-three walk as create_matris. bofo flips after each triple, so the
-                // 2nd, 4th, … criteria get DarkTurquoise headers and neighbouring triples stand
+                bool dark_header = false;
+                // Same step-by-three walk as create_matris. dark_header flips after each triple, so
+                // the 2nd, 4th, … criteria get DarkTurquoise headers and neighbouring triples stand
                 // apart.
                 for (int j = 1; j <= treeView1_meysar.Nodes[0].Nodes.Count * 3; j++, j += 2)
                 {
-                    if (bofo)
+                    if (dark_header)
                     {
                         gridView2_fuzzy.Columns[j - 1].HeaderCell.Style.BackColor = Color.DarkTurquoise;
                         gridView2_fuzzy.Columns[j].HeaderCell.Style.BackColor = Color.DarkTurquoise;
                         gridView2_fuzzy.Columns[j + 1].HeaderCell.Style.BackColor = Color.DarkTurquoise;
                     }
-                    if (!bofo) bofo = true;
-                    else bofo = false;
+                    if (!dark_header) dark_header = true;
+                    else dark_header = false;
                 }
             }));
 

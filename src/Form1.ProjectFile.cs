@@ -575,19 +575,19 @@ namespace ftopsis
 
                 // Saved weights that are all 0 mean none were set, so the weight row is left as
                 // firstcode made it. Directions are always restored.
-                bool jhjj = false;
+                bool weights_saved = false;
                 for (int i = 0; i < y; i++)
                 {
                     if (double.Parse(dataset.Tables[2 + z + 2].Rows[i][0].ToString()) != 0)
                     {
-                        jhjj = true;
+                        weights_saved = true;
                         break;
                     }
                 }
                 for (int i = 0; i < y; i++)
                 {
                     gridView1_teif[i + 1, 1].Value = dataset.Tables[2 + z + 1].Rows[i][0];
-                    if (jhjj)
+                    if (weights_saved)
                     {
                         gridView1_teif[i + 1, 0].Value = double.Parse(dataset.Tables[2 + z + 2].Rows[i][0].ToString());
                     }
@@ -605,10 +605,10 @@ namespace ftopsis
                 else
                 {
                     tabControl1.SelectedTab = tabPage2;
-                    int xx = nodcountXML(path, "tanzimat_teif");
+                    int scale_rows = nodcountXML(path, "tanzimat_teif");
                     radioButton_new_taif.Checked = true;
-                    dgv_teif_matris.RowCount = xx;
-                    for (int a = 0; a < xx; a++)
+                    dgv_teif_matris.RowCount = scale_rows;
+                    for (int a = 0; a < scale_rows; a++)
                     {
                         for (int b = 0; b < 4; b++)
                         {
@@ -629,10 +629,10 @@ namespace ftopsis
                 else
                 {
                     tabControl1.SelectedTab = tabPage2;
-                    int xx = nodcountXML(path, "tanzimat_vazn_teif");
+                    int scale_rows = nodcountXML(path, "tanzimat_vazn_teif");
                     rb_new_taif_vazn.Checked = true;
-                    dgv_taif_vazn.RowCount = xx;
-                    for (int a = 0; a < xx; a++)
+                    dgv_taif_vazn.RowCount = scale_rows;
+                    for (int a = 0; a < scale_rows; a++)
                     {
                         for (int b = 0; b < 4; b++)
                         {

@@ -683,7 +683,7 @@ namespace ftopsis
         /// Must be called while the trees still contain the node being removed. The old counts give
         /// the source sizes, and the selected node's index is the slice that gets dropped.
         /// </summary>
-        private void new_size_matris_remove(int eliminate_expert, int eliminate_import, int eliminate_alternative)
+        private void new_size_matris_remove(int eliminate_expert, int eliminate_criterion, int eliminate_alternative)
         {
             // ایجاد ماتریس های موقت برای ذخیره سازی موقت وزن و عدد تیف
             // تعداد خبره و معیار و گزینه
@@ -741,7 +741,7 @@ namespace ftopsis
             }
 
             /// حذف معیار
-            if (eliminate_import == 1)
+            if (eliminate_criterion == 1)
             {
                 arr_matris_teif_asli = new int[z, x, y - 1];
                 arr_super_matris = new double[z, x, y - 1, 3];
@@ -806,7 +806,7 @@ namespace ftopsis
         /// 1 and marks the dimension that grew. For example, with x going from 2 to 3 and
         /// add_alternative = 1, alternatives 0 and 1 are copied and alternative 2 starts at 0.
         /// </summary>
-        private void new_size_matris_add(int add_expert, int add_import, int add_alternative)
+        private void new_size_matris_add(int add_expert, int add_criterion, int add_alternative)
         {
             // تعداد خبره و معیار و گزینه
             z = treeView3_khebreh.Nodes.Count;
@@ -822,7 +822,7 @@ namespace ftopsis
             for (int k = 0; k < z - add_expert; k++)
             {
                 tmp_valueexpert[k] = array_setvalue_khebrehha[k];
-                for (int j = 0; j < y - add_import; j++)
+                for (int j = 0; j < y - add_criterion; j++)
                 {
                     for (int i = 0; i < x - add_alternative; i++)
                     {
@@ -861,7 +861,7 @@ namespace ftopsis
             for (int k = 0; k < z - add_expert; k++)
             {
                 tmp_setvalueexpert_fuzzy[k] = array_setvalue_khebrehha_fuzzy[k];
-                for (int j = 0; j < y - add_import; j++)
+                for (int j = 0; j < y - add_criterion; j++)
                 {
                     for (int i = 0; i < x - add_alternative; i++)
                     {

@@ -339,14 +339,14 @@ namespace ftopsis
             }
             gridview_marahel.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
-            bool q;
+            bool dark_header;
             //ماتریس میانگین
-            q = false;
-            // q alternates the header color between neighbouring criteria so each triple stands
-            // out.
+            dark_header = false;
+            // dark_header alternates the header color between neighbouring criteria so each triple
+            // stands out.
             for (int i = 1; i <= y * 3; i += 3)
             {
-                if (q)
+                if (dark_header)
                 {
                     gridview_marahel.Rows[0].Cells[i].Style.BackColor = Color.DarkTurquoise; gridview_marahel.Rows[0].Cells[i + 1].Style.BackColor = Color.DarkTurquoise; gridview_marahel.Rows[0].Cells[i + 2].Style.BackColor = Color.DarkTurquoise;
                 }
@@ -370,13 +370,13 @@ namespace ftopsis
                     gridview_marahel[i + 1, j + 6].Value = arr_miangin[j, (i - 1) / 3, 1];
                     gridview_marahel[i + 2, j + 6].Value = arr_miangin[j, (i - 1) / 3, 2];
                 }
-                if (q)
+                if (dark_header)
                 {
-                    q = false;
+                    dark_header = false;
                 }
                 else
                 {
-                    q = true;
+                    dark_header = true;
                 }
             }
             set_marahel_meyar_name(r);
@@ -671,11 +671,11 @@ namespace ftopsis
             // Alternatives are ranked by closeness, largest first, so rank 1 is the best. The
             // result is then put back in input order so each rank lands on its alternative's row.
             // OrderByDescending is stable, so equal scores get consecutive ranks in input order.
-            var newss = arr.Select((x, i) => new {Value = x, OldIndex = i })
+            var ranks = arr.Select((x, i) => new {Value = x, OldIndex = i })
                 .OrderByDescending( x => x.Value )
                 .Select( (x, i) => new { x.OldIndex, x.Value, NewIndex = i + 1})
                 .OrderBy( x => x.OldIndex );
-                foreach (var s in newss) 
+                foreach (var s in ranks) 
                 {
                     // Rank rows start one below the heading row, at num_row + 1, in input order.
                     gridview_marahel[num_column, (((num_row+1)+s.OldIndex))].Value = s.NewIndex + " ";
@@ -692,25 +692,25 @@ namespace ftopsis
         private double[] taghsim_2_fuzzy(double[] sorat, double[] makhraj)
         {
             double[] Output = new double[3];
-            double[,] arr_nazdikii = new double[3, 3];
+            double[,] arr_ratios = new double[3, 3];
             for (int i = 0; i < 3; i++)
             {
                 for (int j = 0; j < 3; j++)
                 {
                     if (makhraj[i] == 0)
                     {
-                        arr_nazdikii[j, i] = 0;
+                        arr_ratios[j, i] = 0;
                     }
                     else
                     {
-                        arr_nazdikii[j, i] = sorat[j] / makhraj[i];
+                        arr_ratios[j, i] = sorat[j] / makhraj[i];
                     }
                 }
             }
 
-            Output[0] = new double[] { arr_nazdikii[0, 0], arr_nazdikii[0, 1], arr_nazdikii[0, 2], arr_nazdikii[1, 0], arr_nazdikii[1, 1], arr_nazdikii[1, 2], arr_nazdikii[2, 0], arr_nazdikii[2, 1], arr_nazdikii[2, 2] }.Min();
-            Output[1] = arr_nazdikii[1, 1];
-            Output[2] = new double[] { arr_nazdikii[0, 0], arr_nazdikii[0, 1], arr_nazdikii[0, 2], arr_nazdikii[1, 0], arr_nazdikii[1, 1], arr_nazdikii[1, 2], arr_nazdikii[2, 0], arr_nazdikii[2, 1], arr_nazdikii[2, 2] }.Max();
+            Output[0] = new double[] { arr_ratios[0, 0], arr_ratios[0, 1], arr_ratios[0, 2], arr_ratios[1, 0], arr_ratios[1, 1], arr_ratios[1, 2], arr_ratios[2, 0], arr_ratios[2, 1], arr_ratios[2, 2] }.Min();
+            Output[1] = arr_ratios[1, 1];
+            Output[2] = new double[] { arr_ratios[0, 0], arr_ratios[0, 1], arr_ratios[0, 2], arr_ratios[1, 0], arr_ratios[1, 1], arr_ratios[1, 2], arr_ratios[2, 0], arr_ratios[2, 1], arr_ratios[2, 2] }.Max();
 
             return Output;
         }
@@ -730,10 +730,10 @@ namespace ftopsis
         /// </summary>
         private void set_marahel_meyar_name(int r)
         {
-            bool q = false;
+            bool dark_header = false;
             for (int i = 1; i <= (treeView1_meysar.Nodes[0].Nodes.Count * 3); i += 3)
             {
-                if (q)
+                if (dark_header)
                 {
                     gridview_marahel.Rows[r].Cells[i].Style.BackColor = Color.DarkTurquoise; gridview_marahel.Rows[r].Cells[i + 1].Style.BackColor = Color.DarkTurquoise; gridview_marahel.Rows[r].Cells[i + 2].Style.BackColor = Color.DarkTurquoise;
                 }
@@ -743,13 +743,13 @@ namespace ftopsis
                 }
                 gridview_marahel.Rows[r].Cells[i + 1].Value = treeView1_meysar.Nodes[0].Nodes[((i - 1) / 3)].Text;
                 set_l_m_u(r, (treeView1_meysar.Nodes[0].Nodes.Count * 3));
-                if (q)
+                if (dark_header)
                 {
-                    q = false;
+                    dark_header = false;
                 }
                 else
                 {
-                    q = true;
+                    dark_header = true;
                 }
             }
         }
