@@ -274,8 +274,7 @@ namespace ftopsis
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
 
-                Object filepath = saveFileDialog.FileName;
-                workbook.SaveAs(filepath, XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                workbook.SaveAs(saveFileDialog.FileName, XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 System.Windows.Forms.MessageBox.Show("فایل اکسل در محل مورد نظر با موفقیت ذخیره گردید");
             }
 

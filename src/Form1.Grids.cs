@@ -90,7 +90,7 @@ namespace ftopsis
 
             for (int i = 1; i <= treeView2_gozineh.Nodes.Count; i++)
             {
-                gridView2_fuzzy.Rows[i + 2].HeaderCell.Value = treeView2_gozineh.Nodes[i - 1].Text.ToString();
+                gridView2_fuzzy.Rows[i + 2].HeaderCell.Value = treeView2_gozineh.Nodes[i - 1].Text;
             }
 
             // Steps by three (j++ then j += 2), so j is always the middle (M) column of one

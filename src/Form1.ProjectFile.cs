@@ -183,9 +183,8 @@ namespace ftopsis
                 // away so that WriteXml can reopen the same path.
                 if ((myStream = saveFileDialog1.OpenFile()) != null)
                 {
-                    string filePath = saveFileDialog1.FileName;
                     myStream.Close();
-                    save_file_xml(filePath);
+                    save_file_xml(saveFileDialog1.FileName);
                 }
             }
         }
@@ -745,8 +744,7 @@ namespace ftopsis
 
                         using (myStream)
                         {
-                            string filePath = openFileDialog1.FileName;
-                            open_file_xml(filePath);
+                            open_file_xml(openFileDialog1.FileName);
                         }
 
                     }

@@ -720,8 +720,7 @@ namespace ftopsis
         /// </summary>
         private double[] tafrigh_2_fuzzy(double L, double M, double U, double m_1, double m_2, double m_3)
         {
-            double[] o = { L - m_3, M - m_2, U - m_1 };
-            return o;
+            return new double[] { L - m_3, M - m_2, U - m_1 };
             
         }
 
